@@ -17,11 +17,6 @@ public class player : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 nPos = transform.position;
-        // The clamp runs before this frame's steering, so x may overshoot the limits by one
-        // frame's step.
-        nPos.x = Mathf.Clamp(nPos.x,xMin,xMax);
-        transform.position = nPos;
         if(Input.GetKey(KeyCode.D))
         {
             transform.position += new Vector3(FroceSide * Time.deltaTime, 0, 0) ;
@@ -30,6 +25,9 @@ public class player : MonoBehaviour
         {
             transform.position -= new Vector3(FroceSide * Time.deltaTime, 0, 0) ;
         }
+        Vector3 nPos = transform.position;
+        nPos.x = Mathf.Clamp(nPos.x,xMin,xMax);
+        transform.position = nPos;
 
     }
 
