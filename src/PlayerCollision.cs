@@ -12,7 +12,7 @@ public class PlayerCollision : MonoBehaviour
 
     private void OnCollisionEnter(Collision otherObjects)
     {
-        if(otherObjects.gameObject.tag == "obstacle")
+        if(otherObjects.gameObject.tag == "obstacle" && playerScript.enabled)
         {
             // Disabling the player script stops steering and forward force; the rigidbody keeps
             // its current momentum.
